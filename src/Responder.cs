@@ -115,9 +115,10 @@ public class Responder : MonoBehaviour
       UpdateTimeRemainingDisplay();
 
 
-      // The time-out path loads "Final" without copying playerScore into Score.score.
+      // On time-out, this game's score goes to the results too.
       if (timeRemaining <= 0)
       {
+        Score.score = playerScore;
         SceneManager.LoadScene("Final");
       }
 

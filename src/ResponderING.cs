@@ -111,9 +111,10 @@ public class ResponderING : MonoBehaviour
       UpdateTimeRemainingDisplay();
 
 
-      // On time-out, Score.score holds only the value from the last answer.
+      // On time-out, this game's score goes to the results too.
       if (timeRemaining <= 0)
       {
+        Score.score = playerScore;
         SceneManager.LoadScene("FinalING");
       }
 
