@@ -22,20 +22,14 @@ void Build(string scene)
 {
   behaviours.Clear(); texts.Clear(); buttons.Clear();
   bool en = scene.ToUpperInvariant().EndsWith("ING");
+  DropdownExample idioma = null;
   var comandos = Add(new ComandosBasicos());
   switch (scene)
   {
     case "Idioma":
-      var dropdown = new Dropdown();
-      dropdown.options.Add("Idioma / Language");
-      var idioma = Add(new DropdownExample { myDropdown = dropdown });
-      idioma.SendMessage("Start");
-      for (int i = 0; i < dropdown.options.Count; i++)
-      {
-        int index = i;
-        buttons.Add((dropdown.options[i], () => idioma.DropdownIndexChanged(index)));
-      }
-      return;
+      idioma = Add(new DropdownExample { myDropdown = new Dropdown() });
+      idioma.myDropdown.options.Add("Idioma / Language");
+      break;
     case "Menu": case "MenuIng":
       var link = Add(new Link { URL = "https://example.com/quiz" });
       var exit = Add(new Exit());
@@ -67,6 +61,11 @@ void Build(string scene)
       break;
   }
   foreach (var b in behaviours) b.SendMessage("Start");
+  for (int i = 0; idioma != null && i < idioma.myDropdown.options.Count; i++)
+  {
+    int index = i;
+    buttons.Add((idioma.myDropdown.options[i], () => idioma.DropdownIndexChanged(index)));
+  }
 }
 
 void Frame(KeyCode key, float seconds)
