@@ -76,8 +76,7 @@ void Frame(KeyCode key, float seconds)
   Input.keyDown = KeyCode.None;
 }
 
-string line = "";
-while (!quit && line != null)
+while (!quit)
 {
   while (next != null)
   {
@@ -88,7 +87,8 @@ while (!quit && line != null)
   }
   foreach (var (name, text) in texts) Console.WriteLine(name + ": " + text.text);
   for (int i = 0; i < buttons.Count; i++) Console.WriteLine("[" + (i + 1) + "] " + buttons[i].label);
-  if ((line = Console.ReadLine()?.Trim()) == null) break;
+  string line = Console.ReadLine()?.Trim();
+  if (line == null) break;
   var words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
   if (int.TryParse(line, out int n) && n >= 1 && n <= buttons.Count) buttons[n - 1].click();
   else if (line == "esc") Frame(KeyCode.Escape, 1 / 60f);
