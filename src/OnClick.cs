@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// The class name does not match the file name, and it has no behaviour.
+/// An empty component: it has no behaviour.
 /// </summary>
 public class OnClick : MonoBehaviour
 {
